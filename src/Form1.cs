@@ -1756,12 +1756,12 @@ namespace GUI {
 		
 		/// <summary>
 		/// idx is 1-based, and the DLL wants a 0-based index. The product id depends on the mode:
-		/// 0x8789 in normal mode, 0x884b in bootloader mode.
+		/// 0x8789 in normal mode, 0x8863 in bootloader mode.
 		/// </summary>
 		public StringBuilder GetSerialNumber(uint idx) {
 			StringBuilder SBSerial = new StringBuilder(261);
 
-			if (SLABHIDDevice_DLL.HidDevice_GetHidString(idx - 1, 0x10BC, USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x884b, 4, SBSerial, 260) != 0)
+			if (SLABHIDDevice_DLL.HidDevice_GetHidString(idx - 1, 0x10C4, USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863, 4, SBSerial, 260) != 0)
 				SBSerial.Append("Unknown");
 			SBSerial.Replace("\t", "");
 			SBSerial.Replace("\r", "");
@@ -1786,7 +1786,7 @@ namespace GUI {
 
 			// The name comes from input report 1, bytes 11..18. Report id 1 must go in byte 0
 			// before the control read.
-			if (USBClass.USBStatusCheck(Hid.Open(idx - 1, 0x10BC, USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x884b, 512)) == 0) {
+			if (USBClass.USBStatusCheck(Hid.Open(idx - 1, 0x10C4, USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863, 512)) == 0) {
 				Hid.SetTimeouts(1000, 1000);
 				USBClass.InputReport01[0] = 1;
 				USBClass.USBStatusCheck(Hid.GetInputReport_Control(USBClass.InputReport01, 63));
@@ -2408,7 +2408,7 @@ namespace GUI {
 			DevSelector.Visible = true;
 			DevSelector.Items.Clear();
 			for (uint i = 1; i <= USBClass.USBDevicesAttached; i++) {
-				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, 0x10BC, (USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x884b), 6, SBSerial2, 260) != 0)
+				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, 0x10C4, (USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863), 6, SBSerial2, 260) != 0)
 					SBSerial2.Append("Unknown");
 				SBSerial2.Replace("\t", "");
 				SBSerial2.Replace("\n", "");
