@@ -162,6 +162,11 @@ namespace GUI {
 			FormUpdating = true;
 			MainForm.DeviceName.Text = MainForm.GetDeviceString(dev).ToString().TrimEnd();
 			FormUpdating = false;
+			// Mono sizes toolbar text boxes to their text, which was empty when the toolbar was laid
+			// out; the name and serial boxes are given fixed widths instead.
+			MainForm.DeviceName.AutoSize = MainForm.SerialNumber.AutoSize = false;
+			MainForm.DeviceName.Width = 60;
+			MainForm.SerialNumber.Width = 74;
 			for (byte type = 4; type <= 6; type++) {
 				if (SLABHIDDevice_DLL.HidDevice_GetHidString(dev - 1, VID, ModePID(), type, s, 260) == 0)
 					MainForm.Debug("HID String " + type.ToString() + " - " + s + "\n");

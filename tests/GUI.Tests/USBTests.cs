@@ -171,6 +171,11 @@ namespace GUI.Tests {
 				Assert.Equal("EMX-DVI Serial # Updated", app.Seen[0]);
 				Assert.Matches("^[0-9]{10}$", app.Unit.Serial);
 				Assert.Equal(app.Unit.Serial, app.Get<ToolStripTextBox>("SerialNumber").Text);
+				// Both boxes are on screen, the text box filling its toolbar slot, once the unit is connected.
+				foreach (string name in new string[] { "SerialNumber", "DeviceName" }) {
+					ToolStripTextBox box = app.Get<ToolStripTextBox>(name);
+					Assert.True(box.Bounds.Width > 0 && box.TextBox.Width == box.Bounds.Width, name);
+				}
 				app.Get<ToolStripTextBox>("SerialNumber").Text = "A1234";
 				Assert.Equal("A1234", app.Form.GetSerialNumber(1).ToString());
 				app.Get<ToolStripTextBox>("DeviceName").Text = "BENCH2";
