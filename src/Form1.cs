@@ -2092,22 +2092,23 @@ namespace GUI {
 
 			if (OpenF.ShowDialog() == DialogResult.OK) { // Open Dialog box
 				try {
-					if (OpenF.FileName.EndsWith("xml")) {
-						XmlTextReader reader = new XmlTextReader(OpenF.FileName);
-						reader.XmlResolver = null;
-						i = 0;
+					if (OpenF.FileName.EndsWith("xml", StringComparison.OrdinalIgnoreCase)) {
+						using (XmlTextReader reader = new XmlTextReader(OpenF.FileName)) {
+							reader.XmlResolver = null;
+							i = 0;
 
-						while (reader.Read()) {
-							switch (reader.NodeType) {
-								case XmlNodeType.Text: //Display the text in each element.
-									// Each XML text node must hold 256 hex characters (one
-									// 128-byte block). The first node fills bytes 0..127, and
-									// every later node overwrites 128..255.
-									if (reader.Value.Length != 256) throw new System.ArgumentOutOfRangeException("Insufficient BlockSize"); // Check file length
-									for (j = 0; j < (reader.Value.Length / 2) ; ++j) // Square One
-										data[j + i] = Convert.ToByte((reader.Value.Substring((j * 2), 2)), 16);
-									i  = 128; // Try next
-									break;
+							while (reader.Read()) {
+								switch (reader.NodeType) {
+									case XmlNodeType.Text: //Display the text in each element.
+										// Each XML text node must hold 256 hex characters (one
+										// 128-byte block). The first node fills bytes 0..127, and
+										// every later node overwrites 128..255.
+										if (reader.Value.Length != 256) throw new System.ArgumentOutOfRangeException("Insufficient BlockSize"); // Check file length
+										for (j = 0; j < (reader.Value.Length / 2) ; ++j) // Square One
+											data[j + i] = Convert.ToByte((reader.Value.Substring((j * 2), 2)), 16);
+										i  = 128; // Try next
+										break;
+								}
 							}
 						}
 					} else {
@@ -2220,47 +2221,48 @@ namespace GUI {
 								USBClass.DevCode = USBClass.Memory[((i + 1) * 512) - 4];
 								USBClass.New_FW_HB = USBClass.Memory[((i + 1) * 512) - 3] / 16;
 								USBClass.New_FW_LB = USBClass.Memory[((i + 1) * 512) - 3] % 16;
-								// A wrong device code only shows a warning. The update still goes
-								// ahead.
-								if (USBClass.DevCode != 0x84) MessageBox.Show("The selected file is not recognized!", "Hex File Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								// A wrong device code shows an error and stops the update here.
+								if (USBClass.DevCode != 0x84) {
+									MessageBox.Show("The selected file is not recognized!", "Hex File Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								} else {
+									try {
+										SNDateGood = new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(Convert.ToDouble(SerialNumber.Text)).ToString() + " - (" + SerialNumber.Text + ")"; // Legacy
+									} catch {
+										SNDateGood = SerialNumber.Text;
+									}
 
-								try {
-									SNDateGood = new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(Convert.ToDouble(SerialNumber.Text)).ToString() + " - (" + SerialNumber.Text + ")"; // Legacy
-								} catch {
-									SNDateGood = SerialNumber.Text;
-								}
-
-								// Currently known good file. Update Firmware
-								FormAccess(false);
-								// 0x7F asks the running firmware to restart into the bootloader.
-								// The loop below polls for the bootloader product (4292/34915) for
-								// at least about 200 ms, then continues whether or not it
-								// appeared.
-								USBClass.OutputReport03[1] = 0x7F;
-								USBClass.USBSendReport(USBClass.SelectedUSBDevice);
-								USBClass.LastUSBDevicesFound = 0;
-								Thread.Sleep(100);
-								timer1_Tick(sender, e); // Immediately look for firmware update bootloader
-								LabelUSBError.Text = "Waiting for Bootloader!";
-								UpdaterModeWaiter = 0;
-								while (((Hid.GetNumHidDevices(4292, 34915)) == 0)) {
-									Thread.Sleep(1);
-									if (UpdaterModeWaiter++ > 200) break;
-								}
-								FormAccess(false);
-								LabelUSBError.Text = "";
-								if ((Hid.GetNumHidDevices(4292, 34915)) > 0) {
-									// In bootloader mode the bootloader version comes from report
-									// byte 4 and the current firmware from byte 6. frmUpgrade
-									// performs the actual transfer.
-									USBClass.USBDeviceMode = 0;
-									USBClass.OutputReport03[1] = 0x01;
+									// Currently known good file. Update Firmware
+									FormAccess(false);
+									// 0x7F asks the running firmware to restart into the bootloader.
+									// The loop below polls for the bootloader product (4292/34915) for
+									// at least about 200 ms, then continues whether or not it
+									// appeared.
+									USBClass.OutputReport03[1] = 0x7F;
 									USBClass.USBSendReport(USBClass.SelectedUSBDevice);
-									USBClass.USBGetReport1(USBClass.SelectedUSBDevice, (byte)FIRMWARE_VER);
-									USBClass.Current_FW_HB = USBClass.InputReport01[6] / 16;
-									USBClass.Current_FW_LB = USBClass.InputReport01[6] % 16;
-									using (frmUpgrade UpgradeBox = new frmUpgrade("Software - " + SOFTWARE_VERSION, "Bootloader - V" + (USBClass.InputReport01[4] / 16).ToString("X") + "." + (USBClass.InputReport01[4] % 16).ToString("X"), "Serial # - " + SNDateGood))
-										UpgradeBox.ShowDialog();
+									USBClass.LastUSBDevicesFound = 0;
+									Thread.Sleep(100);
+									timer1_Tick(sender, e); // Immediately look for firmware update bootloader
+									LabelUSBError.Text = "Waiting for Bootloader!";
+									UpdaterModeWaiter = 0;
+									while (((Hid.GetNumHidDevices(4292, 34915)) == 0)) {
+										Thread.Sleep(1);
+										if (UpdaterModeWaiter++ > 200) break;
+									}
+									FormAccess(false);
+									LabelUSBError.Text = "";
+									if ((Hid.GetNumHidDevices(4292, 34915)) > 0) {
+										// In bootloader mode the bootloader version comes from report
+										// byte 4 and the current firmware from byte 6. frmUpgrade
+										// performs the actual transfer.
+										USBClass.USBDeviceMode = 0;
+										USBClass.OutputReport03[1] = 0x01;
+										USBClass.USBSendReport(USBClass.SelectedUSBDevice);
+										USBClass.USBGetReport1(USBClass.SelectedUSBDevice, (byte)FIRMWARE_VER);
+										USBClass.Current_FW_HB = USBClass.InputReport01[6] / 16;
+										USBClass.Current_FW_LB = USBClass.InputReport01[6] % 16;
+										using (frmUpgrade UpgradeBox = new frmUpgrade("Software - " + SOFTWARE_VERSION, "Bootloader - V" + (USBClass.InputReport01[4] / 16).ToString("X") + "." + (USBClass.InputReport01[4] % 16).ToString("X"), "Serial # - " + SNDateGood))
+											UpgradeBox.ShowDialog();
+									}
 								}
 							} else {
 								Application.DoEvents();
@@ -2408,6 +2410,7 @@ namespace GUI {
 			DevSelector.Visible = true;
 			DevSelector.Items.Clear();
 			for (uint i = 1; i <= USBClass.USBDevicesAttached; i++) {
+				SBSerial2.Clear(); // a failed lookup leaves the previous unit's text
 				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, 0x10C4, (USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863), 6, SBSerial2, 260) != 0)
 					SBSerial2.Append("Unknown");
 				SBSerial2.Replace("\t", "");
@@ -2530,7 +2533,7 @@ namespace GUI {
 							SerialNumber.Enabled = false;
 							FactoryDefaultMenuItem.Enabled = false;
 							RefreshDevSelector();
-							DevSelector.SelectedIndex = (int)USBClass.SelectedUSBDevice - 1;
+							DevSelector.SelectedIndex = (int)Math.Min(USBClass.SelectedUSBDevice, USBClass.USBDevicesAttached) - 1;
 						} else {
 							DeviceName.Enabled = true;
 							SerialNumber.Enabled = true;

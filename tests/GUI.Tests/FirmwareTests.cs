@@ -41,7 +41,7 @@ namespace GUI.Tests {
 		}
 
 		[Fact]
-		public void CancelledUpdateSendsNothing() {
+		public void CancelledOrForeignUpdateSendsNothing() {
 			using (App app = new App()) {
 				app.Tick();
 				app.Reply("Yes");
@@ -52,6 +52,16 @@ namespace GUI.Tests {
 				app.Tick();
 				Assert.Equal(1, USBClass.USBDeviceMode);
 				Assert.Equal(0x15, USBClass.InputReport01[1]);
+				// An image whose device code is not 0x84 is refused, and the unit is not restarted.
+				app.Seen.Clear();
+				app.Reply("Yes");
+				app.ReplyFile(HexFile(Record(0x0000, 0, 0x02), Record(123 * 512 - 4, 0, 0x85, 0x16), Record(0, 1)));
+				app.Reply("OK");
+				app.Reply("Update");
+				app.Click("firmwareUpdateToolStripMenuItem");
+				Assert.Contains("Hex File Error", app.Seen);
+				Assert.DoesNotContain(app.Seen, s => s.Contains("Bootloader"));
+				Assert.Equal(0xFF, app.Unit.Flash[0]);
 			}
 		}
 

@@ -42,6 +42,14 @@ namespace GUI.Tests {
 				app.Tick();
 				Assert.Equal(2u, USBClass.SelectedUSBDevice);
 				Assert.Equal(LEDREDON, app.Image("DualLinkLED"));
+				// With the last of three units selected, unplugging another keeps a unit selected.
+				Hid.Units.Add(new Unit());
+				app.Tick();
+				selector.SelectedIndex = 2;
+				Hid.Units.RemoveAt(0);
+				app.Tick();
+				Assert.Equal(2u, USBClass.SelectedUSBDevice);
+				Assert.Equal(1, selector.SelectedIndex);
 			}
 		}
 
