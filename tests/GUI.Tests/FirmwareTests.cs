@@ -19,9 +19,10 @@ namespace GUI.Tests {
 			return path;
 		}
 
-		// Page 0 holds code; the last bytes of page 122 hold device code 0x84 and version 1.6.
-		static string Image() {
-			return HexFile(Record(0x0000, 0, 0x02, 0x10, 0x00), Record(123 * 512 - 4, 0, 0x84, 0x16), Record(0, 1));
+		// Page 0 holds code; the last bytes of page 122 hold the device code (this product's is
+		// 0x84) and version 1.6.
+		static string Image(byte deviceCode = 0x84) {
+			return HexFile(Record(0x0000, 0, 0x02, 0x10, 0x00), Record(123 * 512 - 4, 0, deviceCode, 0x16), Record(0, 1));
 		}
 
 		[Fact]
@@ -55,7 +56,7 @@ namespace GUI.Tests {
 				// An image whose device code is not 0x84 is refused, and the unit is not restarted.
 				app.Seen.Clear();
 				app.Reply("Yes");
-				app.ReplyFile(HexFile(Record(0x0000, 0, 0x02), Record(123 * 512 - 4, 0, 0x85, 0x16), Record(0, 1)));
+				app.ReplyFile(Image(0x85));
 				app.Reply("OK");
 				app.Reply("Update");
 				app.Click("firmwareUpdateToolStripMenuItem");
