@@ -1761,7 +1761,7 @@ namespace GUI {
 		public StringBuilder GetSerialNumber(uint idx) {
 			StringBuilder SBSerial = new StringBuilder(261);
 
-			if (SLABHIDDevice_DLL.HidDevice_GetHidString(idx - 1, 0x10C4, USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863, 4, SBSerial, 260) != 0)
+			if (SLABHIDDevice_DLL.HidDevice_GetHidString(idx - 1, USBClass.VID, USBClass.ModePID(), 4, SBSerial, 260) != 0)
 				SBSerial.Append("Unknown");
 			SBSerial.Replace("\t", "");
 			SBSerial.Replace("\r", "");
@@ -1786,7 +1786,7 @@ namespace GUI {
 
 			// The name comes from input report 1, bytes 11..18. Report id 1 must go in byte 0
 			// before the control read.
-			if (USBClass.USBStatusCheck(Hid.Open(idx - 1, 0x10C4, USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863, 512)) == 0) {
+			if (USBClass.USBStatusCheck(Hid.Open(idx - 1, USBClass.VID, USBClass.ModePID(), 512)) == 0) {
 				Hid.SetTimeouts(1000, 1000);
 				USBClass.InputReport01[0] = 1;
 				USBClass.USBStatusCheck(Hid.GetInputReport_Control(USBClass.InputReport01, 63));
@@ -2234,7 +2234,7 @@ namespace GUI {
 									// Currently known good file. Update Firmware
 									FormAccess(false);
 									// 0x7F asks the running firmware to restart into the bootloader.
-									// The loop below polls for the bootloader product (4292/34915) for
+									// The loop below polls for the bootloader product for
 									// at least about 200 ms, then continues whether or not it
 									// appeared.
 									USBClass.OutputReport03[1] = 0x7F;
@@ -2244,13 +2244,13 @@ namespace GUI {
 									timer1_Tick(sender, e); // Immediately look for firmware update bootloader
 									LabelUSBError.Text = "Waiting for Bootloader!";
 									UpdaterModeWaiter = 0;
-									while (((Hid.GetNumHidDevices(4292, 34915)) == 0)) {
+									while (Hid.GetNumHidDevices(USBClass.VID, USBClass.BOOTLOADERPID) == 0) {
 										Thread.Sleep(1);
 										if (UpdaterModeWaiter++ > 200) break;
 									}
 									FormAccess(false);
 									LabelUSBError.Text = "";
-									if ((Hid.GetNumHidDevices(4292, 34915)) > 0) {
+									if (Hid.GetNumHidDevices(USBClass.VID, USBClass.BOOTLOADERPID) > 0) {
 										// In bootloader mode the bootloader version comes from report
 										// byte 4 and the current firmware from byte 6. frmUpgrade
 										// performs the actual transfer.
@@ -2295,7 +2295,7 @@ namespace GUI {
 				USBClass.USBDeviceMode = 1;
 				Thread.Sleep(100); // Wait for app to do something
 				UpdaterModeWaiter = 0;
-				while (((Hid.GetNumHidDevices(4292, 34697)) == 0)) {
+				while (Hid.GetNumHidDevices(USBClass.VID, USBClass.NORMALPID) == 0) {
 					Thread.Sleep(1);
 					if (UpdaterModeWaiter++ > 200) break;
 				}
@@ -2411,7 +2411,7 @@ namespace GUI {
 			DevSelector.Items.Clear();
 			for (uint i = 1; i <= USBClass.USBDevicesAttached; i++) {
 				SBSerial2.Clear(); // a failed lookup leaves the previous unit's text
-				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, 0x10C4, (USBClass.USBDeviceMode == 1 ? (ushort)0x8789 : (ushort)0x8863), 6, SBSerial2, 260) != 0)
+				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, USBClass.VID, USBClass.ModePID(), 6, SBSerial2, 260) != 0)
 					SBSerial2.Append("Unknown");
 				SBSerial2.Replace("\t", "");
 				SBSerial2.Replace("\n", "");
@@ -2508,15 +2508,15 @@ namespace GUI {
 			// With no device known yet, the bootloader id is tried first, then the normal id. Once
 			// a device is found, only the id for the known mode is counted.
 			if (USBClass.LastUSBDevicesFound == 0) { // Could have device in either mode
-				USBClass.USBDevicesAttached = Hid.GetNumHidDevices(4292, 34915); // Look for bootloader
+				USBClass.USBDevicesAttached = Hid.GetNumHidDevices(USBClass.VID, USBClass.BOOTLOADERPID); // Look for bootloader
 				if (USBClass.USBDevicesAttached == 0) {
-					USBClass.USBDevicesAttached = Hid.GetNumHidDevices(4292, 34697); // Look for normal
+					USBClass.USBDevicesAttached = Hid.GetNumHidDevices(USBClass.VID, USBClass.NORMALPID); // Look for normal
 					USBClass.USBDeviceMode = 1; // Normal mode
 				} else {
 					USBClass.USBDeviceMode = 0; // Bootloader mode
 				}
 			} else { // Once found we are in a known mode
-					USBClass.USBDevicesAttached = Hid.GetNumHidDevices(4292, USBClass.USBDeviceMode == 1 ? (ushort)34697 : (ushort)34915);
+				USBClass.USBDevicesAttached = Hid.GetNumHidDevices(USBClass.VID, USBClass.ModePID());
 			}
 			try {
 				if (USBClass.USBDevicesAttached > 0) {// Something is attached

@@ -12,9 +12,9 @@ namespace GUI {
 	/// shared/PROTOCOL.md.
 	/// </summary>
 	public static class USBClass {
-		const ushort VID = 0x10C4;
-		const ushort NORMALPID = 0x8789;
-		const ushort BOOTLOADERPID = 0x8863;
+		public const ushort VID = 0x10C4;
+		public const ushort NORMALPID = 0x8789;
+		public const ushort BOOTLOADERPID = 0x8863;
 		const int REPORTSIZE = 63;
 		const int PAGESIZE = 512;
 
@@ -42,7 +42,7 @@ namespace GUI {
 			MainForm = form;
 		}
 
-		static ushort ModePID() {
+		public static ushort ModePID() {
 			return USBDeviceMode == 1 ? NORMALPID : BOOTLOADERPID;
 		}
 
