@@ -1802,7 +1802,7 @@ namespace GUI {
 			SBDeviceString.Replace("\r", "");
 			SBDeviceString.Replace("\n", "");
 			if (SBDeviceString.Length == 0) SBDeviceString.Append("Unknown");
-			Debug((SBDeviceString + "\n"));
+			Debug(SBDeviceString + "\n");
 			return SBDeviceString;
 		}
 
@@ -1811,11 +1811,8 @@ namespace GUI {
 		/// normal mode (USBDeviceMode != 0). The debug group and Tools menu stay usable in
 		/// bootloader mode so a firmware update can still run.
 		/// </summary>
-		public void FormAccess(bool type) {
-			bool ACCESSENABLED = true;
-			bool ACCESSDISABLED = false;
-
-			if (type == ACCESSDISABLED) {
+		public void FormAccess(bool enabled) {
+			if (!enabled) {
 				ControlGroup.Enabled = false;
 				ADGroup.Enabled = false;
 				ToolBarOpenButton.Enabled = false;
@@ -1823,7 +1820,7 @@ namespace GUI {
 				ToolBarToolsButton.Enabled = false;
 				EdidGroup.Visible = false;
 				StatusBoxGroup.Enabled = false;
-			} else if (type == ACCESSENABLED) {
+			} else {
 				if (USBClass.USBDeviceMode != 0) {
 					ControlGroup.Enabled = true;
 					ToolBarOpenButton.Enabled = true;
@@ -1875,7 +1872,7 @@ namespace GUI {
 		}
 
 		private void GetInputReportButton_Click(object sender, EventArgs e) {
-			USBClass.USBGetReport(USBClass.SelectedUSBDevice, (byte)FIRMWARE_VER);
+			USBClass.USBGetReport(USBClass.SelectedUSBDevice, FIRMWARE_VER);
 		}
 
 		private void LearnEDIDButton_Click(object sender, EventArgs e) {
@@ -1947,15 +1944,15 @@ namespace GUI {
 						outfile.WriteLine(SOFTWARE_VERSION);
 						for (i = 0; i < CFGDATASIZE; i++)
 							outfile.WriteLine(data[i].ToString("X2"));
-						for (; i < (int)data.Length; i++) // Rest of data
+						for (; i < data.Length; i++) // Rest of data
 							outfile.WriteLine(data[i].ToString("X2"));
 					}             // file is saved on leave of using
 				} catch (System.Data.DataException dtaex) { // otherwise exception can be displayed on screen
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = dtaex.Message.ToString();
+					LabelUSBError.Text = dtaex.Message;
 				} catch (System.FormatException fex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = fex.Message.ToString();
+					LabelUSBError.Text = fex.Message;
 				} catch (System.ArgumentOutOfRangeException rex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
 					LabelUSBError.Text = rex.ParamName;
@@ -2011,7 +2008,7 @@ namespace GUI {
 							}
 							++temp;
 						}
-						if (temp2 < (int)data.Length) throw new ArgumentOutOfRangeException("Insufficient Data"); // Check file length
+						if (temp2 < data.Length) throw new ArgumentOutOfRangeException("Insufficient Data"); // Check file length
 						// The low two bits of saved config byte 2 choose which link command (0x10
 						// single / 0x20 dual) and which EDID mode (0x04 pass-thru / 0x08 emulate)
 						// to replay. Each is sent with a 500 ms pause so the device can apply it.
@@ -2067,10 +2064,10 @@ namespace GUI {
 					}
 				} catch (System.Data.DataException dtaex) { // otherwise exception can be displayed on screen
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = dtaex.Message.ToString();
+					LabelUSBError.Text = dtaex.Message;
 				} catch (System.FormatException fex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = fex.Message.ToString();
+					LabelUSBError.Text = fex.Message;
 				} catch (System.ArgumentOutOfRangeException rex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
 					LabelUSBError.Text = rex.ParamName;
@@ -2120,7 +2117,6 @@ namespace GUI {
 						}
 					}
 					// Download
-					j = 0;
 					for (i = 0; i < 256; i += CFGDATASIZE) {
 						USBClass.OutputReport03[1] = 0x03;
 						USBClass.OutputReport03[2] = (byte)i;
@@ -2135,10 +2131,10 @@ namespace GUI {
 					USBClass.USBSendReport(USBClass.SelectedUSBDevice);
 				} catch (System.Data.DataException dtaex) { // otherwise exception can be displayed on screen
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = dtaex.Message.ToString();
+					LabelUSBError.Text = dtaex.Message;
 				} catch (System.FormatException fex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = fex.Message.ToString();
+					LabelUSBError.Text = fex.Message;
 				} catch (System.ArgumentOutOfRangeException rex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
 					LabelUSBError.Text = rex.ParamName;
@@ -2172,10 +2168,10 @@ namespace GUI {
 					}
 				} catch (System.Data.DataException dtaex) { // otherwise exception can be displayed on screen
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = dtaex.Message.ToString();
+					LabelUSBError.Text = dtaex.Message;
 				} catch (System.FormatException fex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
-					LabelUSBError.Text = fex.Message.ToString();
+					LabelUSBError.Text = fex.Message;
 				} catch (System.ArgumentOutOfRangeException rex) {
 					LabelUSBError.BackColor = System.Drawing.Color.Red;
 					LabelUSBError.Text = rex.ParamName;
@@ -2257,7 +2253,7 @@ namespace GUI {
 										USBClass.USBDeviceMode = 0;
 										USBClass.OutputReport03[1] = 0x01;
 										USBClass.USBSendReport(USBClass.SelectedUSBDevice);
-										USBClass.USBGetReport1(USBClass.SelectedUSBDevice, (byte)FIRMWARE_VER);
+										USBClass.USBGetReport1(USBClass.SelectedUSBDevice, FIRMWARE_VER);
 										USBClass.Current_FW_HB = USBClass.InputReport01[6] / 16;
 										USBClass.Current_FW_LB = USBClass.InputReport01[6] % 16;
 										using (frmUpgrade UpgradeBox = new frmUpgrade("Software - " + SOFTWARE_VERSION, "Bootloader - V" + (USBClass.InputReport01[4] / 16).ToString("X") + "." + (USBClass.InputReport01[4] % 16).ToString("X"), "Serial # - " + SNDateGood))
@@ -2274,10 +2270,10 @@ namespace GUI {
 						}
 					} catch (System.Data.DataException dtaex) {
 						LabelUSBError.BackColor = System.Drawing.Color.Red;
-						LabelUSBError.Text = dtaex.Message.ToString();
+						LabelUSBError.Text = dtaex.Message;
 					} catch (System.FormatException fex) {
 						LabelUSBError.BackColor = System.Drawing.Color.Red;
-						LabelUSBError.Text = fex.Message.ToString();
+						LabelUSBError.Text = fex.Message;
 					} catch (System.ArgumentOutOfRangeException rex) {
 						LabelUSBError.BackColor = System.Drawing.Color.Red;
 						LabelUSBError.Text = rex.ParamName;
@@ -2313,7 +2309,7 @@ namespace GUI {
 			//prevent two instances:
 			System.Diagnostics.Process runningNow   = System.Diagnostics.Process.GetCurrentProcess();
 			// Any other process with the same executable name counts as a second instance.
-			System.Diagnostics.Process[] otherCases = System.Diagnostics.Process.GetProcessesByName(System.IO.Path.GetFileNameWithoutExtension(runningNow.MainModule.ModuleName.ToString()));
+			System.Diagnostics.Process[] otherCases = System.Diagnostics.Process.GetProcessesByName(System.IO.Path.GetFileNameWithoutExtension(runningNow.MainModule.ModuleName));
 			if(otherCases.Length > 1) {
 				MessageBox.Show("This application is already running.");
 				Application.Exit();
@@ -2561,7 +2557,7 @@ namespace GUI {
 					}					
 					// The device is polled on every tick at the rate set by TimerInterval
 					// (100–10000 ms).
-					USBClass.USBGetReport(USBClass.SelectedUSBDevice, (byte)FIRMWARE_VER);
+					USBClass.USBGetReport(USBClass.SelectedUSBDevice, FIRMWARE_VER);
 				} else {
 					if (LabelStatusStrip.Visible) {
 						LabelStatusStrip.Visible = false;
@@ -2642,7 +2638,7 @@ namespace GUI {
 				// Once a null cell clears UpdateSuccess it stays false, so the second block is not
 				// colored either.
 				if (UpdateSuccess) {
-					if (checksum != (byte)0) {
+					if (checksum != 0) {
 						BinInfo.Rows[(j == 0 ? 7 : 15)].Cells[16].Style.BackColor = System.Drawing.Color.Red;
 						checksumerr = true;
 					} else {
