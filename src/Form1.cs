@@ -1427,7 +1427,7 @@ namespace GUI {
 			EmulatePB.Size = new Size(22, 22);
 			EmulatePB.TabIndex = 36;
 			EmulatePB.UseVisualStyleBackColor = true;
-			EmulatePB.Click += new EventHandler(EmulateLED_Click);
+			EmulatePB.Click += new EventHandler(EmulatePB_Click);
 			// DualPB
 			DualPB.AccessibleRole = AccessibleRole.None;
 			DualPB.Appearance = Appearance.Button;
@@ -1448,7 +1448,7 @@ namespace GUI {
 			DualPB.Size = new Size(22, 22);
 			DualPB.TabIndex = 38;
 			DualPB.UseVisualStyleBackColor = false;
-			DualPB.Click += new EventHandler(DualLinkLED_Click);
+			DualPB.Click += new EventHandler(DualPB_Click);
 			// LabelDualPB
 			LabelDualPB.AutoSize = true;
 			LabelDualPB.BackColor = Color.Transparent;
@@ -1460,7 +1460,7 @@ namespace GUI {
 			LabelDualPB.TabIndex = 32;
 			LabelDualPB.Text = "Dual Link";
 			LabelDualPB.TextAlign = ContentAlignment.MiddleLeft;
-			LabelDualPB.Click += new EventHandler(DualLinkLED_Click);
+			LabelDualPB.Click += new EventHandler(DualPB_Click);
 			// LabelEmulatePB
 			LabelEmulatePB.AutoSize = true;
 			LabelEmulatePB.BackColor = Color.Transparent;
@@ -1473,7 +1473,7 @@ namespace GUI {
 			LabelEmulatePB.TabIndex = 34;
 			LabelEmulatePB.Text = "Emulate";
 			LabelEmulatePB.TextAlign = ContentAlignment.MiddleLeft;
-			LabelEmulatePB.Click += new EventHandler(EmulateLED_Click);
+			LabelEmulatePB.Click += new EventHandler(EmulatePB_Click);
 			// BypassPB
 			BypassPB.AccessibleRole = AccessibleRole.None;
 			BypassPB.Appearance = Appearance.Button;
@@ -1496,7 +1496,7 @@ namespace GUI {
 			BypassPB.Size = new Size(22, 22);
 			BypassPB.TabIndex = 37;
 			BypassPB.UseVisualStyleBackColor = true;
-			BypassPB.Click += new EventHandler(BypassLED_Click);
+			BypassPB.Click += new EventHandler(BypassPB_Click);
 			// LabelBypassPB
 			LabelBypassPB.AutoSize = true;
 			LabelBypassPB.BackColor = Color.Transparent;
@@ -1509,7 +1509,7 @@ namespace GUI {
 			LabelBypassPB.TabIndex = 35;
 			LabelBypassPB.Text = "PassThru";
 			LabelBypassPB.TextAlign = ContentAlignment.MiddleLeft;
-			LabelBypassPB.Click += new EventHandler(BypassLED_Click);
+			LabelBypassPB.Click += new EventHandler(BypassPB_Click);
 			// SrcHPDPB
 			SrcHPDPB.AccessibleRole = AccessibleRole.None;
 			SrcHPDPB.Appearance = Appearance.Button;
@@ -1531,7 +1531,7 @@ namespace GUI {
 			SrcHPDPB.Size = new Size(22, 22);
 			SrcHPDPB.TabIndex = 39;
 			SrcHPDPB.UseVisualStyleBackColor = false;
-			SrcHPDPB.Click += new EventHandler(SrcHPDLED_Click);
+			SrcHPDPB.Click += new EventHandler(SrcHPDPB_Click);
 			// SinglePB
 			SinglePB.AccessibleRole = AccessibleRole.None;
 			SinglePB.Appearance = Appearance.Button;
@@ -1552,7 +1552,7 @@ namespace GUI {
 			SinglePB.Size = new Size(22, 22);
 			SinglePB.TabIndex = 39;
 			SinglePB.UseVisualStyleBackColor = false;
-			SinglePB.Click += new EventHandler(SingleLinkLED_Click);
+			SinglePB.Click += new EventHandler(SinglePB_Click);
 			// LabelSinglePB
 			LabelSinglePB.AutoSize = true;
 			LabelSinglePB.BackColor = Color.Transparent;
@@ -1564,7 +1564,7 @@ namespace GUI {
 			LabelSinglePB.TabIndex = 33;
 			LabelSinglePB.Text = "Single Link";
 			LabelSinglePB.TextAlign = ContentAlignment.MiddleLeft;
-			LabelSinglePB.Click += new EventHandler(SingleLinkLED_Click);
+			LabelSinglePB.Click += new EventHandler(SinglePB_Click);
 			// LabelSrcHPD
 			LabelSrcHPD.AutoSize = true;
 			LabelSrcHPD.BackColor = Color.Transparent;
@@ -1576,7 +1576,7 @@ namespace GUI {
 			LabelSrcHPD.TabIndex = 33;
 			LabelSrcHPD.Text = "Toggle HPD";
 			LabelSrcHPD.TextAlign = ContentAlignment.MiddleLeft;
-			LabelSrcHPD.Click += new EventHandler(SrcHPDLED_Click);
+			LabelSrcHPD.Click += new EventHandler(SrcHPDPB_Click);
 			// EdidGroup
 			EdidGroup.BackColor = Color.Transparent;
 			EdidGroup.Controls.Add(BinInfo);
@@ -2430,7 +2430,7 @@ namespace GUI {
 			USBClass.FormUpdating = false;
 		}
 
-		private void BypassLED_Click(object sender, EventArgs e) { // Bypass
+		private void BypassPB_Click(object sender, EventArgs e) { // Bypass
 			if (!USBClass.USBGetSuccess) return;
 			Debug("Bypass Selected\n");
 			LabelBypassPB.Font = new System.Drawing.Font(LabelBypassPB.Font, System.Drawing.FontStyle.Regular);
@@ -2439,7 +2439,7 @@ namespace GUI {
 			USBClass.USBSendReport(USBClass.SelectedUSBDevice);
 		}
 
-		private void EmulateLED_Click(object sender, EventArgs e) { // Emulate
+		private void EmulatePB_Click(object sender, EventArgs e) { // Emulate
 			if (!USBClass.USBGetSuccess) return;
 			Debug("Emulate Selected\n");
 			LabelBypassPB.Font = new System.Drawing.Font(LabelBypassPB.Font, System.Drawing.FontStyle.Regular);
@@ -2448,21 +2448,21 @@ namespace GUI {
 			USBClass.USBSendReport(USBClass.SelectedUSBDevice);
 		}
 
-		private void SingleLinkLED_Click(object sender, EventArgs e) { // Single
+		private void SinglePB_Click(object sender, EventArgs e) { // Single
 			if (!USBClass.USBGetSuccess) return;
 			Debug("Single Link Selected\n");
 			USBClass.OutputReport03[1] = 0x10;
 			USBClass.USBSendReport(USBClass.SelectedUSBDevice);
 		}
 
-		private void DualLinkLED_Click(object sender, EventArgs e) { // Dual
+		private void DualPB_Click(object sender, EventArgs e) { // Dual
 			if (!USBClass.USBGetSuccess) return;
 			Debug("Dual Link Selected\n");
 			USBClass.OutputReport03[1] = 0x20;
 			USBClass.USBSendReport(USBClass.SelectedUSBDevice);
 		}
 
-		private void SrcHPDLED_Click(object sender, EventArgs e) { // HPD
+		private void SrcHPDPB_Click(object sender, EventArgs e) { // HPD
 			if (!USBClass.USBGetSuccess) return;
 			Debug("Source Hot Plug Selected\n");
 			SrcHPDPB.ImageIndex = 0x00;
