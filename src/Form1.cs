@@ -1919,13 +1919,13 @@ namespace GUI {
 			// 288 bytes = 32 config bytes from input report 1 followed by the 256 EDID bytes read
 			// back from the grid.
 			byte[] data = new byte[288];
-			SaveFileDialog OpenF = new SaveFileDialog();
+			SaveFileDialog SaveF = new SaveFileDialog();
 
-			OpenF.Filter = "cfg files (*.cfg)|*.cfg|All files (*.*)|*.*";
-			OpenF.FilterIndex = 1;
-			OpenF.RestoreDirectory = false;
+			SaveF.Filter = "cfg files (*.cfg)|*.cfg|All files (*.*)|*.*";
+			SaveF.FilterIndex = 1;
+			SaveF.RestoreDirectory = false;
 
-			if (OpenF.ShowDialog() == DialogResult.OK) { // display save dialog
+			if (SaveF.ShowDialog() == DialogResult.OK) { // display save dialog
 				try {
 					for (i = 0; i < CFGDATASIZE; i++) {
 						data[i] = USBClass.InputReport01[i];
@@ -1939,7 +1939,7 @@ namespace GUI {
 					}
 					// File layout: product name line, software version line, then 288 lines of two
 					// hex digits each. ToolBarOpenButton_Click expects the same layout.
-					using (StreamWriter outfile = new StreamWriter(OpenF.FileName)) {
+					using (StreamWriter outfile = new StreamWriter(SaveF.FileName)) {
 						outfile.WriteLine(PRODUCT_NAME);
 						outfile.WriteLine(SOFTWARE_VERSION);
 						for (i = 0; i < CFGDATASIZE; i++)
@@ -1967,8 +1967,8 @@ namespace GUI {
 		private void ToolBarOpenButton_Click(object sender, EventArgs e) {
 			string line;
 			int    j, k;
-			int temp = 0;
-			int temp2 = 0;
+			int LineCount = 0;
+			int BytesRead = 0;
 			byte[] data = new byte[288];
 
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -1981,7 +1981,7 @@ namespace GUI {
 				try {
 					using (StreamReader infile = new StreamReader(openFileDialog1.FileName)) {
 						while ((line = infile.ReadLine()) != null) {
-							switch (temp) {
+							switch (LineCount) {
 								case 0:
 									// Line 0 must match the product name exactly. Line 1, the
 									// version, is ignored.
@@ -1997,18 +1997,18 @@ namespace GUI {
 										// error is reported as out of range. More than 288 data
 										// lines index past the array and fall into the generic
 										// catch.
-										data[temp2] = (byte)Convert.ToInt32(line, 16);
+										data[BytesRead] = (byte)Convert.ToInt32(line, 16);
 									} catch (System.FormatException) {
 										throw new System.FormatException("Invalid Data");
 									} catch (System.OverflowException) {
 										throw new System.Data.DataException("Data Out of Range");
 									}
-									++temp2;
+									++BytesRead;
 									break;
 							}
-							++temp;
+							++LineCount;
 						}
-						if (temp2 < data.Length) throw new ArgumentOutOfRangeException("Insufficient Data"); // Check file length
+						if (BytesRead < data.Length) throw new ArgumentOutOfRangeException("Insufficient Data"); // Check file length
 						// The low two bits of saved config byte 2 choose which link command (0x10
 						// single / 0x20 dual) and which EDID mode (0x04 pass-thru / 0x08 emulate)
 						// to replay. Each is sent with a 500 ms pause so the device can apply it.
@@ -2047,13 +2047,12 @@ namespace GUI {
 						// The EDID starts after the 32 config bytes. It is sent as 8 chunks of 32
 						// bytes with command 0x03, offset, length, then the data at report offset
 						// 4.
-						temp2 = CFGDATASIZE;
 						for (j = 0; j < 256; j += CFGDATASIZE) {
 							USBClass.OutputReport03[1] = 0x03;
 							USBClass.OutputReport03[2] = (byte)j;
 							USBClass.OutputReport03[3] = CFGDATASIZE;
 							for (k = 0; k < CFGDATASIZE; k++) {
-								USBClass.OutputReport03[k + 4] = data[temp2 + k + j];
+								USBClass.OutputReport03[k + 4] = data[CFGDATASIZE + k + j];
 							}
 							USBClass.USBSendReport(USBClass.SelectedUSBDevice);
 							Thread.Sleep(500);
@@ -2147,13 +2146,13 @@ namespace GUI {
 		}
 
 		private void ExportEDIDButton_Click(object sender, EventArgs e) {
-			SaveFileDialog OpenF = new SaveFileDialog();
+			SaveFileDialog SaveF = new SaveFileDialog();
 
-			OpenF.Filter = "bin files (*.bin)|*.bin|All files (*.*)|*.*";
-			OpenF.FilterIndex = 1;
-			OpenF.RestoreDirectory = false;
+			SaveF.Filter = "bin files (*.bin)|*.bin|All files (*.*)|*.*";
+			SaveF.FilterIndex = 1;
+			SaveF.RestoreDirectory = false;
 
-			if (OpenF.ShowDialog() == DialogResult.OK) { // Save before click update
+			if (SaveF.ShowDialog() == DialogResult.OK) { // Save before click update
 				byte[] data = new byte[256];
 				try {
 					int j = 0;
@@ -2163,7 +2162,7 @@ namespace GUI {
 						// catch reports.
 						data[f] = Byte.Parse(BinInfo.Rows[j].Cells[f % 16 + 1].Value.ToString(), NumberStyles.HexNumber);
 					}
-					using (BinaryWriter writer = new BinaryWriter(File.Open(OpenF.FileName, FileMode.Create))) {
+					using (BinaryWriter writer = new BinaryWriter(File.Open(SaveF.FileName, FileMode.Create))) {
 						writer.Write(data);
 					}
 				} catch (System.Data.DataException dtaex) { // otherwise exception can be displayed on screen
@@ -2400,21 +2399,19 @@ namespace GUI {
 		}
 
 		private void RefreshDevSelector() {
-			StringBuilder SBSerial = new StringBuilder(8);
-			StringBuilder SBSerial2 = new StringBuilder(261);
+			StringBuilder SBProduct = new StringBuilder(261);
 
 			DevSelector.Visible = true;
 			DevSelector.Items.Clear();
 			for (uint i = 1; i <= USBClass.USBDevicesAttached; i++) {
-				SBSerial2.Clear(); // a failed lookup leaves the previous unit's text
-				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, USBClass.VID, USBClass.ModePID(), 6, SBSerial2, 260) != 0)
-					SBSerial2.Append("Unknown");
-				SBSerial2.Replace("\t", "");
-				SBSerial2.Replace("\n", "");
-				SBSerial2.Replace("\r", "");
-				if (SBSerial2.Length == 0) SBSerial2.Append("Unknown");
-				SBSerial = GetDeviceString(i);
-				DevSelector.Items.Add(SBSerial2 + " - " + SBSerial);
+				SBProduct.Clear(); // a failed lookup leaves the previous unit's text
+				if (SLABHIDDevice_DLL.HidDevice_GetHidString(i - 1, USBClass.VID, USBClass.ModePID(), 6, SBProduct, 260) != 0)
+					SBProduct.Append("Unknown");
+				SBProduct.Replace("\t", "");
+				SBProduct.Replace("\n", "");
+				SBProduct.Replace("\r", "");
+				if (SBProduct.Length == 0) SBProduct.Append("Unknown");
+				DevSelector.Items.Add(SBProduct + " - " + GetDeviceString(i));
 			}
 		}
 
@@ -2607,12 +2604,12 @@ namespace GUI {
 		/// </summary>
 		public void DecodeEDID() {
 			byte[] data;
-			byte EDIDByteCount = 0;
+			byte EDIDVersionCode = 0;
 			byte ActiveEDID = 0;
 			bool UpdateSuccess = true;
 			byte checksum = 0;
 			bool checksumerr = false;
-			int temp;
+			int InputMask;
 
 			data = new byte[256];
 			// Pass 0 sums bytes 0..127 (grid rows 0..7) and pass 1 sums bytes 128..255 (rows
@@ -2653,14 +2650,13 @@ namespace GUI {
 			Checksum.ForeColor = (checksumerr) ? System.Drawing.Color.Red : System.Drawing.Color.Black;
 			// Header
 			byte[] Header = { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00};
-			bool HeaderCheck = false;
+			bool HeaderMismatch = false;
 			for (int i = 0; i < Header.Length; ++i) {
 				// Any byte that differs from the fixed 8-byte pattern marks the header as failed.
-				// The name reads inverted: true means mismatch.
-				if (data[i] != Header[i]) HeaderCheck = true;
+				if (data[i] != Header[i]) HeaderMismatch = true;
 			}
-			HeaderPF.Text = (HeaderCheck == false) ? "PASS" : "FAIL";
-			HeaderPF.ForeColor = (HeaderCheck == false) ? System.Drawing.Color.Black : System.Drawing.Color.Red;
+			HeaderPF.Text = (HeaderMismatch == false) ? "PASS" : "FAIL";
+			HeaderPF.ForeColor = (HeaderMismatch == false) ? System.Drawing.Color.Black : System.Drawing.Color.Red;
 			// Model
 			Model.Text = (data[10] + (data[11] << 8)).ToString("X2");
 			// Serial Number
@@ -2668,8 +2664,8 @@ namespace GUI {
 				SN.Text = "None";
 			} else {
 				// The serial is little-endian. Bytes 01 02 00 00 give 0x201 = 513.
-				uint bintemp = (uint)data[12] + ((uint)data[13] << 8) + ((uint)data[14] << 16) + ((uint)data[15] << 24);
-				SN.Text = bintemp.ToString("D");
+				uint SerialValue = (uint)data[12] + ((uint)data[13] << 8) + ((uint)data[14] << 16) + ((uint)data[15] << 24);
+				SN.Text = SerialValue.ToString("D");
 			}
 			// Manufactuer's Name
 			MFGName.Text = string.Concat(Convert.ToChar(((data[8] & 0x7C) / 4) + 64), Convert.ToChar((((data[8] & 3) * 8) + ((data[9] & 0xE0) / 32)) + 64), Convert.ToChar(((data[9] & 0x1F)) + 64));
@@ -2695,7 +2691,7 @@ namespace GUI {
 			// Version Number
 			{ 
 				EDIDVersion.Text = data[18].ToString() + "." + data[19].ToString();
-				// EDIDByteCount maps minor version 1.1–1.4 to 0x0B–0x0E. Later branches test it
+				// EDIDVersionCode maps minor version 1.1–1.4 to 0x0B–0x0E. Later branches test it
 				// against 0x0E to apply 1.4-only interpretations, and against 0x0C for 1.2 and
 				// later.
 				if (data[18] == 1) {
@@ -2706,19 +2702,19 @@ namespace GUI {
 					}
 					switch (data[19]) {
 						case 4:
-							EDIDByteCount = 0x0E;
+							EDIDVersionCode = 0x0E;
 							break;
 						case 3:
-							EDIDByteCount = 0x0D;
+							EDIDVersionCode = 0x0D;
 							break;
 						case 2:
-							EDIDByteCount = 0x0C;
+							EDIDVersionCode = 0x0C;
 							break;
 						case 1:
-							EDIDByteCount = 0x0B;
+							EDIDVersionCode = 0x0B;
 							break;
 						default:
-							EDIDByteCount = 0x0A;
+							EDIDVersionCode = 0x0A;
 							break;
 					}
 				} else {
@@ -2741,8 +2737,8 @@ namespace GUI {
 					LabelInterface.Text = "Digital";
 					// Under 1.4, bits 6–4 give the colour depth. For example, 0x20 → (0x20>>3)+4 =
 					// 8 bits. A value of 0x70 is reserved and sets ActiveEDID directly.
-					if (EDIDByteCount == 0x0E) {
-						temp = 0;
+					if (EDIDVersionCode == 0x0E) {
+						InputMask = 0;
 						LabelColorDepth.Text = "Depth";
 						if ((data[20] & 0x70) == 0x00) {
 							ColorDepth.Text = "?";
@@ -2781,21 +2777,21 @@ namespace GUI {
 					} else {
 						LabelColorDepth.Text = "";
 						ColorDepth.Text = "";
-						if (EDIDByteCount >= 0x0C) {
-							// temp masks byte 20 into ActiveEDID. Under 1.4 it stays 0, so
+						if (EDIDVersionCode >= 0x0C) {
+							// InputMask masks byte 20 into ActiveEDID. Under 1.4 it stays 0, so
 							// ActiveEDID remains 0 unless one of the branches above set it.
-							temp = 0x7e;
+							InputMask = 0x7e;
 							if ((data[20] & 1) == 0x01) {
 								Interface.Text = "DFP 1.x";
 							} else {
 								Interface.Text = "";
 							}
 						} else {
-							temp = 0x7f;
+							InputMask = 0x7f;
 						}
 					}
 					if (ActiveEDID == 0x00) {
-						ActiveEDID = (byte)(data[20] & temp);
+						ActiveEDID = (byte)(data[20] & InputMask);
 					}
 					break;
 				case 0: // Analog Input
@@ -2805,7 +2801,7 @@ namespace GUI {
 					// The 2-bit field in bits 6–5 selects the video/sync level pair that is shown.
 					ColorDepth.Text = (data[20] & 0x60) >> 5 == 0x03 ? "0.700:0.000" : (((data[20] & 0x60) >> 5 == 0x02) ? "1.000:0.400" : ((data[20] & 0x60) >> 5 == 0x01) ? "0.714:0.286" : "0.700:0.300");
 					// Blank to Black
-					if (EDIDByteCount == 0x0E) {
+					if (EDIDVersionCode == 0x0E) {
 						if ((data[20] & 0x10) != 0x00) {
 							AnalogList.SetItemCheckState(0, CheckState.Checked);
 							AnalogList.Items[0] = "Blnk/Blk";
@@ -2832,7 +2828,7 @@ namespace GUI {
 				LabelSize.Text = "Img Size";
 				ImageSize.Text = Convert.ToString(data[21]) + " x " + Convert.ToString(data[22]);
 			} else { // OK is EDID 1.4?
-				if (EDIDByteCount == 0x0E) {
+				if (EDIDVersionCode == 0x0E) {
 					if ((data[21] != 0x00) | (data[22] != 0x00)) { // Aspect Ratio
 						if (data[21] != 0x00) {
 							LabelSize.Text = "AR(L)";
@@ -2853,7 +2849,7 @@ namespace GUI {
 				}
 			}
 			// Gamma
-			Gamma.Text = (data[23] == 0xFF) ? ((EDIDByteCount == 0x0E) ? "Extension" : "1.0") : ((((double)data[23] + 100) / 100).ToString("F2"));
+			Gamma.Text = (data[23] == 0xFF) ? ((EDIDVersionCode == 0x0E) ? "Extension" : "1.0") : ((((double)data[23] + 100) / 100).ToString("F2"));
 			// Features
 			if ((data[24] & 0xE0) != 0x00) { // Standby, Suspend, and Off LEDs
 				DPMSList.SetItemCheckState(0, ((data[24] & 0x80) == 0) ? CheckState.Unchecked : CheckState.Checked);
